@@ -76,4 +76,56 @@ namespace Ixviro.MessageBroker.Orchestrations {
             this.__CreatePartWrappers();
         }
     }
+    
+    [System.Serializable()]
+    public sealed class __Ixviro_MessageBroker_Schemas_MainRequest__ : Microsoft.XLANGs.Core.Part {
+        
+        public __Ixviro_MessageBroker_Schemas_MainRequest__(Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
+    [System.Serializable()]
+    public sealed class __Ixviro_MessageBroker_Schemas_Response__ : Microsoft.XLANGs.Core.Part {
+        
+        public __Ixviro_MessageBroker_Schemas_Response__(Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
+    [System.Serializable()]
+    public sealed class __Ixviro_MessageBroker_Schemas_RecipientRequest__ : Microsoft.XLANGs.Core.Part {
+        
+        public __Ixviro_MessageBroker_Schemas_RecipientRequest__(Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
+    [System.Serializable()]
+    public sealed class __Ixviro_MessageBroker_Schemas_SplitMainRequestHelper__ : Microsoft.XLANGs.Core.Part {
+        
+        public __Ixviro_MessageBroker_Schemas_SplitMainRequestHelper__(Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
+    /// <summary>
+    /// This declares an untyped message whose single part holds any XmlDocument; it carries no
+    /// message type string, so it is only sent.
+    /// </summary>
+    [System.Serializable()]
+    public sealed class __messagetype_System_Xml_XmlDocument : Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage {
+        
+        public Microsoft.XLANGs.Core.Part part;
+        
+        private void __CreatePartWrappers() {
+            this.part = new Microsoft.XLANGs.Core.Part(this, "part", 0);
+            base.AddPart("part", 0, this.part);
+        }
+        
+        public __messagetype_System_Xml_XmlDocument(string msgName, Microsoft.XLANGs.Core.Context ctx) : 
+                base(msgName, ctx) {
+            this.__CreatePartWrappers();
+        }
+    }
 }
