@@ -67,6 +67,18 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine {
                 wrapper.AppendChild(root.ImportNode(input.Parts[0].Document.DocumentElement, true));
                 root.DocumentElement.AppendChild(wrapper);
             }
+            System.Tuple<System.Xml.Xsl.XslCompiledTransform, System.Xml.Xsl.XsltArgumentList> compiled = _compiledMaps.GetOrAdd(map.GetType(), type => Compile(map));
+            System.IO.StringWriter result = new System.IO.StringWriter();
+            compiled.Item1.Transform(root, compiled.Item2, result);
+            output.Parts[0].Document = new XmlDocument();
+            output.Parts[0].Document.LoadXml(result.ToString());
+        }
+        
+        // A map's stylesheet and scripts are compiled once per map type: the copies of one request
+        // all go through the same map, and an assembly compiled from a script cannot be unloaded.
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<Type, System.Tuple<System.Xml.Xsl.XslCompiledTransform, System.Xml.Xsl.XsltArgumentList>> _compiledMaps = new System.Collections.Concurrent.ConcurrentDictionary<Type, System.Tuple<System.Xml.Xsl.XslCompiledTransform, System.Xml.Xsl.XsltArgumentList>>();
+        
+        private static System.Tuple<System.Xml.Xsl.XslCompiledTransform, System.Xml.Xsl.XsltArgumentList> Compile(Microsoft.XLANGs.BaseTypes.TransformBase map) {
             XmlDocument stylesheet = new XmlDocument();
             stylesheet.LoadXml(map.XmlContent);
             XmlNamespaceManager ns = new XmlNamespaceManager(stylesheet.NameTable);
@@ -78,10 +90,7 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine {
             }
             System.Xml.Xsl.XslCompiledTransform transform = new System.Xml.Xsl.XslCompiledTransform();
             transform.Load(stylesheet);
-            System.IO.StringWriter result = new System.IO.StringWriter();
-            transform.Transform(root, arguments, result);
-            output.Parts[0].Document = new XmlDocument();
-            output.Parts[0].Document.LoadXml(result.ToString());
+            return System.Tuple.Create(transform, arguments);
         }
         
         // .NET runs no msxsl:script itself, so the block's members are compiled into a class with
