@@ -29,9 +29,7 @@ namespace Ixviro.MessageBroker.Orchestrations {
         // Each call returns a new wrapper built from this port through the copy constructor, so
         // callers get a separate instance rather than this one.
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            RcvResponseTargetPortType tmp;
-            tmp = new RcvResponseTargetPortType(this);
-            return tmp;
+            return new RcvResponseTargetPortType(this);
         }
         
         // A new Hashtable is built on every read, so a caller that changes the returned table does
@@ -98,9 +96,7 @@ namespace Ixviro.MessageBroker.Orchestrations {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            SndRequestTargetPortType tmp;
-            tmp = new SndRequestTargetPortType(this);
-            return tmp;
+            return new SndRequestTargetPortType(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
@@ -162,9 +158,7 @@ namespace Ixviro.MessageBroker.Orchestrations {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            RcvRequestPortType tmp;
-            tmp = new RcvRequestPortType(this);
-            return tmp;
+            return new RcvRequestPortType(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
@@ -199,9 +193,7 @@ namespace Ixviro.MessageBroker.Orchestrations {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            FromChildPortType tmp;
-            tmp = new FromChildPortType(this);
-            return tmp;
+            return new FromChildPortType(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
@@ -236,9 +228,7 @@ namespace Ixviro.MessageBroker.Orchestrations {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            SendMainResponsePortType tmp;
-            tmp = new SendMainResponsePortType(this);
-            return tmp;
+            return new SendMainResponsePortType(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {
