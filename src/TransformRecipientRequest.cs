@@ -123,8 +123,8 @@ public string StringConcat(string param0, string param1)
         public override string[] SourceSchemas {
             get {
                 string[] _SrcSchemas = new string [2];
-                _SrcSchemas[0] = @"Ixviro.MessageBroker.Schemas.MainRequest";
-                _SrcSchemas[1] = @"Ixviro.MessageBroker.Schemas.SplitMainRequestHelper";
+                _SrcSchemas[0] = _strSrcSchemasList0;
+                _SrcSchemas[1] = _strSrcSchemasList1;
                 return _SrcSchemas;
             }
         }
@@ -135,7 +135,7 @@ public string StringConcat(string param0, string param1)
         public override string[] TargetSchemas {
             get {
                 string[] _TrgSchemas = new string [1];
-                _TrgSchemas[0] = @"Ixviro.MessageBroker.Schemas.RecipientRequest";
+                _TrgSchemas[0] = _strTrgSchemasList0;
                 return _TrgSchemas;
             }
         }
