@@ -24,9 +24,7 @@ namespace Ixviro.MessageBroker.Tests {
         private static System.Xml.XmlDocument Run(Microsoft.XLANGs.Core.Context ctx, string request) {
             System.Xml.XmlDocument mainResponse = null;
             ctx.Bind("SendMainResponse", document => mainResponse = document);
-            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
-            document.LoadXml(request);
-            ctx.Post("ReceiveRequest", document);
+            ctx.Post("ReceiveRequest", Document(request));
             new SplitMainRequest(ctx).Run();
             return mainResponse;
         }

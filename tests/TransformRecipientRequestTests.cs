@@ -5,7 +5,7 @@ namespace Ixviro.MessageBroker.Tests {
     public class TransformRecipientRequestTests {
         
         /// <summary>
-        /// A main request with two CopyDest, as the tests and the example host send it.
+        /// A main request with two CopyDest, which the tests send.
         /// </summary>
         internal const string MainRequestXml = @"<ns0:Request xmlns:ns0=""http://Ixviro.MessageBroker.Schemas.MainRequest""><ns0:MsgId>M100</ns0:MsgId><ns0:Date>2026-12-13</ns0:Date><ns0:Sender><ns0:Name>Ann</ns0:Name><ns0:Id>S1</ns0:Id></ns0:Sender><ns0:CopyDest><ns0:Name>Bob</ns0:Name><ns0:Id>R1</ns0:Id></ns0:CopyDest><ns0:CopyDest><ns0:Name>Cy</ns0:Name><ns0:Id>R2</ns0:Id></ns0:CopyDest><ns0:Comments>note</ns0:Comments><ns0:Message>hello</ns0:Message></ns0:Request>";
         
